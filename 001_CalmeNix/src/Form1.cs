@@ -698,15 +698,17 @@ namespace CalmeNix
             {
                 MessageBox.Show("喜羊羊文档编辑器没有正确安装，\r\n\r\n请重新安装后再试。", "喜羊羊文档编辑器加载器", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.Close();
+                return;
             }
             SoftwareActivation.ActivationResult result;
-            // FREE shows the activation window, Expire shows the expiry dialog, and any other
-            // result is treated as activated.
+            // FREE, Activation_Failed (no serial) and Activation_Pending (a serial, not activated)
+            // show the activation window, Expire shows the expiry dialog, and only
+            // Activation_Success is treated as activated.
             result = cli.ShowResult();
             // istry starts false, so any dialog answer not handled below leaves the editor
             // read-only.
             Boolean istry = false;
-            if (result == ActivationResult.FREE)
+            if (result == ActivationResult.FREE || result == ActivationResult.Activation_Failed || result == ActivationResult.Activation_Pending)
             {
                 this.注册产品RToolStripMenuItem.Enabled = true;
                 SoftwareActivation.DialogResultForLAS s2;
@@ -753,8 +755,7 @@ namespace CalmeNix
             }
             // This block has the last word on activation. Whatever the branches above set, the
             // read-only state, the register item and the title follow istry alone. Editing is
-            // enabled only for a result other than FREE and Expire, or for Expire answered with
-            // No.
+            // enabled only for Activation_Success, or for Expire answered with No.
             if (istry == false)
             {
                 this.richTextBox1.ReadOnly = true;

@@ -82,7 +82,7 @@ namespace SNCheck
             bool flag = false;
             XDocument doc = XDocument.Load(RegFile);
             // Unlike GetKey, every element lookup here must carry this namespace.
-            XNamespace ns = "http://www.fenvadex.com/LiveActivation/";
+            XNamespace ns = "http://www.activation.example/LiveActivation/";
             bool missing = (doc.Element(ns + "Activation").Element(ns + "Key") == null);
             if (!missing) flag = (doc.Element(ns + "Activation").Element(ns + "Key").Value!="");
             missing = (doc.Element(ns + "Activation").Element(ns + "Product").Attribute("ID")==null);

@@ -99,11 +99,11 @@ namespace SoftwareActivation
             // False (shown as Activation_Pending) even when the key value is empty.
             if (pendingCheck)
             {
-                return Result.False;
+                return SoftwareActivation.Result.False;
             }
             if (keyRegEmpty)
             {
-                return Result.KeyEmpty;
+                return SoftwareActivation.Result.KeyEmpty;
             }
 
             bool Result = RegCheckClient.Check();
@@ -152,16 +152,26 @@ namespace SoftwareActivation
                     Activate activate = new Activate(RegRoot, SNName, Identifier, RegFile);
                     activate.ShowDialog();
                     return activate.DialogResultLAS;
+                case Dialog.ActivationWindow:
+                    // The activation window is the two steps in order; Activate runs only once a
+                    // key has been entered.
+                    DialogResultForLAS result = ShowDialog(Dialog.EnterKey);
+                    if (result == DialogResultForLAS.Complete)
+                    {
+                        result = ShowDialog(Dialog.Activate);
+                    }
+                    return result;
                 default:
-                    // Values outside EnterKey and Activate return Undenified without showing any
-                    // dialog.
+                    // Values outside EnterKey, Activate and ActivationWindow return Undenified
+                    // without showing any dialog.
                     return DialogResultForLAS.Undenified;
             }
         }
 
         /// <summary>
-        /// The ignore flag is passed only to the EnterKey dialog; the Activate branch behaves
-        /// exactly as in the single-argument overload.
+        /// The ignore flag is passed only to the EnterKey dialog, alone or as the first step of the
+        /// activation window; the Activate branch behaves exactly as in the single-argument
+        /// overload.
         /// </summary>
         public DialogResultForLAS ShowDialog(Dialog dialog, bool ignore)
         {
@@ -175,6 +185,13 @@ namespace SoftwareActivation
                     Activate activate = new Activate(RegRoot, SNName, Identifier, RegFile);
                     activate.ShowDialog();
                     return activate.DialogResultLAS;
+                case Dialog.ActivationWindow:
+                    DialogResultForLAS result = ShowDialog(Dialog.EnterKey, ignore);
+                    if (result == DialogResultForLAS.Complete)
+                    {
+                        result = ShowDialog(Dialog.Activate);
+                    }
+                    return result;
                 default:
                     return DialogResultForLAS.Undenified;
             }
