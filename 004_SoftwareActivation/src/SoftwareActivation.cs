@@ -153,14 +153,7 @@ namespace SoftwareActivation
                     activate.ShowDialog();
                     return activate.DialogResultLAS;
                 case Dialog.ActivationWindow:
-                    // The activation window is the two steps in order; Activate runs only once a
-                    // key has been entered.
-                    DialogResultForLAS result = ShowDialog(Dialog.EnterKey);
-                    if (result == DialogResultForLAS.Complete)
-                    {
-                        result = ShowDialog(Dialog.Activate);
-                    }
-                    return result;
+                    return ShowDialog(dialog, false);
                 default:
                     // Values outside EnterKey, Activate and ActivationWindow return Undenified
                     // without showing any dialog.
@@ -186,6 +179,8 @@ namespace SoftwareActivation
                     activate.ShowDialog();
                     return activate.DialogResultLAS;
                 case Dialog.ActivationWindow:
+                    // The activation window is the two steps in order; Activate runs only once a
+                    // key has been entered.
                     DialogResultForLAS result = ShowDialog(Dialog.EnterKey, ignore);
                     if (result == DialogResultForLAS.Complete)
                     {
