@@ -91,11 +91,13 @@ namespace RichTextBoxAdvance
         public int Print(int charFrom, int charTo, PrintPageEventArgs e)
         {
             string text = Text.Substring(charFrom, charTo - charFrom);
-            StringFormat format = new StringFormat(StringFormatFlags.LineLimit);
-            int fitted, lines;
-            e.Graphics.MeasureString(text, Font, e.MarginBounds.Size, format, out fitted, out lines);
-            e.Graphics.DrawString(text.Substring(0, fitted), Font, Brushes.Black, e.MarginBounds, format);
-            return charFrom + fitted;
+            using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
+            {
+                int fitted, lines;
+                e.Graphics.MeasureString(text, Font, e.MarginBounds.Size, format, out fitted, out lines);
+                e.Graphics.DrawString(text.Substring(0, fitted), Font, Brushes.Black, e.MarginBounds, format);
+                return charFrom + fitted;
+            }
         }
     }
 }
