@@ -70,8 +70,9 @@ namespace CalmeNix.Tests
             Form1 editor = Editor.Start();
             var cases = new[]
             {
-                Tuple.Create("unicode纯文本UToolStripMenuItem", "TextTextUnicode", Encoding.Unicode, "UnicodePlainText"),
-                Tuple.Create("uTF8纯文本FToolStripMenuItem", "TextUTF8", Encoding.UTF8, "UTF8PlainText"),
+                Tuple.Create("纯文本TToolStripMenuItem", "TextTextOEM", Encoding.Default, new byte[0], "PlainText"),
+                Tuple.Create("unicode纯文本UToolStripMenuItem", "TextTextUnicode", Encoding.Unicode, Encoding.Unicode.GetPreamble(), "UnicodePlainText"),
+                Tuple.Create("uTF8纯文本FToolStripMenuItem", "TextUTF8", Encoding.UTF8, Encoding.UTF8.GetPreamble(), "UTF8PlainText"),
             };
             foreach (var c in cases)
             {
@@ -80,14 +81,13 @@ namespace CalmeNix.Tests
                 editor.richTextBox1.Text = "新文档 " + c.Item2;
                 string path = Path.Combine(Machine.Dir, c.Item2 + ".txt");
                 Editor.SaveAs(editor, path);
-                byte[] bom = c.Item3.GetPreamble();
-                Assert.Equal(bom, File.ReadAllBytes(path).Take(bom.Length));
+                Assert.Equal(c.Item4.Concat(c.Item3.GetBytes(editor.richTextBox1.Text)), File.ReadAllBytes(path));
                 Assert.Equal(Editor.Title + c.Item2 + ".txt", editor.Text);
 
                 Editor.Click(editor, "纯文本TToolStripMenuItem");
                 Editor.Open(editor, path);
                 Assert.Equal("新文档 " + c.Item2, editor.richTextBox1.Text);
-                Assert.Equal(c.Item4, Editor.Label(editor, "fileencoding"));
+                Assert.Equal(c.Item5, Editor.Label(editor, "fileencoding"));
             }
             editor.Close();
         }
@@ -231,9 +231,11 @@ namespace CalmeNix.Tests
             string log = null;
             Action<Form> readLog = f => { log = Ui.Get<TextBox>(f, "textBox1").Text; f.Close(); };
 
-            string cs = Machine.Write("Hello.cs", Encoding.UTF8.GetBytes("class A { static void Main() { System.Console.Write(\"hi\"); } }"));
+            byte[] source = Encoding.UTF8.GetBytes("class A { static void Main() { System.Console.Write(\"hi\"); } }");
+            string cs = Machine.Write("Hello.cs", source);
             Editor.Open(editor, cs);
             Editor.Click(editor, "nET40ToolStripMenuItem", Ui.Answer(DialogResult.No, said), readLog);
+            Assert.Equal(source, File.ReadAllBytes(cs));
             Assert.Equal("生成DLL请按是，生成控制台程序请按否。", said[0]);
             Process run = Process.Start(new ProcessStartInfo("mono", "\"" + cs + ".exe\"") { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.Equal("hi", run.StandardOutput.ReadToEnd());

@@ -68,14 +68,19 @@ namespace RichTextBoxAdvance
         }
 
         /// <summary>
-        /// Plain text is written with its encoding's byte order mark, so that TextCode finds the
-        /// encoding again.
+        /// Unicode, UTF-8 and Custom text is written with its encoding's byte order mark, so that
+        /// TextCode finds the encoding again; the ANSI types, PlainText and TextTextOEM, with none.
         /// </summary>
         public void SaveFile(string path, RichTextBoxStreamType type)
         {
             if (type == RichTextBoxStreamType.RichText)
             {
                 SaveFile(path, System.Windows.Forms.RichTextBoxStreamType.RichText);
+                return;
+            }
+            if (type == RichTextBoxStreamType.PlainText || type == RichTextBoxStreamType.TextTextOEM)
+            {
+                File.WriteAllBytes(path, Encoding.Default.GetBytes(Text));
                 return;
             }
             using (StreamWriter writer = new StreamWriter(path, false, GetEncoding(type)))
