@@ -175,11 +175,11 @@ namespace CalmeNix.Tests
         }
 
         [Fact]
-        public void PrintPreviewRunsEveryPageToTheLastLine()
+        public void PrintAndPreviewEachGoWhereAskedWithEveryLine()
         {
-            string text = string.Join("\n", Enumerable.Range(1, 200).Select(i => "line " + i));
+            string[] lines = Enumerable.Range(1, 150).Select(i => "line " + i).ToArray();
             Form1 editor = Editor.Start();
-            Editor.Open(editor, Machine.Write("long.txt", Encoding.UTF8.GetBytes(text)));
+            Editor.Open(editor, Machine.Write("long.txt", Encoding.UTF8.GetBytes(string.Join("\n", lines))));
             PrintDocument document = Ui.Get<PrintDocument>(editor, "printDocument1");
             List<int> ends = new List<int>();
             bool done = false;
@@ -191,6 +191,14 @@ namespace CalmeNix.Tests
                 wait.Tick += delegate { if (done) { wait.Stop(); preview.Close(); } };
                 wait.Start();
             };
+            // The PDF printer writes each job into PDF/ in its owner's home, as the user database has it.
+            string pdfs = Path.Combine(Run("sh", "-c \"getent passwd $(id -u) | cut -d: -f6\"").Trim(), "PDF");
+            HashSet<string> seen = new HashSet<string>(Directory.Exists(pdfs) ? Directory.GetFiles(pdfs) : new string[0]);
+
+            Editor.Click(editor, "打印PtoolStripMenuItem", Ui.Press("OK"));
+            Assert.Equal(new[] { lines }, Printed(pdfs, seen));
+
+            ends.Clear();
             Editor.Click(editor, "打印预览VtoolStripMenuItem", closeWhenDone);
             Assert.True(ends.Count > 1);
             Assert.Equal(editor.richTextBox1.TextLength, ends[ends.Count - 1]);
@@ -198,7 +206,40 @@ namespace CalmeNix.Tests
             {
                 Assert.Equal('\n', editor.richTextBox1.Text[end - 1]);
             }
+            Assert.Empty(Printed(pdfs, seen));
+
+            Editor.Click(editor, "打印PtoolStripMenuItem", Ui.Press("OK"));
+            Assert.Equal(new[] { lines }, Printed(pdfs, seen));
             editor.Close();
+        }
+
+        /// <summary>
+        /// Waits for the print queue to empty, then gives the text lines of each PDF that the PDF
+        /// printer wrote into dir since seen.
+        /// </summary>
+        static List<string[]> Printed(string dir, HashSet<string> seen)
+        {
+            for (int i = 0; i < 300 && Run("lpstat", "-o") != ""; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            List<string[]> printed = new List<string[]>();
+            foreach (string pdf in Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0])
+            {
+                if (seen.Add(pdf))
+                {
+                    printed.Add(Run("pdftotext", "\"" + pdf + "\" -").Split(new[] { '\n', '\f' }, StringSplitOptions.RemoveEmptyEntries));
+                }
+            }
+            return printed;
+        }
+
+        static string Run(string file, string arguments)
+        {
+            Process run = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = run.StandardOutput.ReadToEnd();
+            run.WaitForExit();
+            return output;
         }
 
         [Fact]
@@ -237,8 +278,7 @@ namespace CalmeNix.Tests
             Editor.Click(editor, "nET40ToolStripMenuItem", Ui.Answer(DialogResult.No, said), readLog);
             Assert.Equal(source, File.ReadAllBytes(cs));
             Assert.Equal("生成DLL请按是，生成控制台程序请按否。", said[0]);
-            Process run = Process.Start(new ProcessStartInfo("mono", "\"" + cs + ".exe\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            Assert.Equal("hi", run.StandardOutput.ReadToEnd());
+            Assert.Equal("hi", Run("mono", "\"" + cs + ".exe\""));
 
             string vb = Machine.Write("Lib.vb", Encoding.UTF8.GetBytes("Public Class Greeter\nEnd Class\n"));
             Editor.Open(editor, vb);

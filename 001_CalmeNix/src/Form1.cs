@@ -1613,6 +1613,8 @@ namespace CalmeNix
 
         private void 打印PtoolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // A preview leaves its own controller on the document; printing needs the printer's.
+            printDocument1.PrintController = new StandardPrintController();
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 printDocument1.Print();
@@ -1622,6 +1624,8 @@ namespace CalmeNix
 
         private void 打印预览VtoolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // With no controller set, the preview puts in its own instead of keeping a print's.
+            printDocument1.PrintController = null;
             printPreviewDialog1.ShowDialog();
         }
 

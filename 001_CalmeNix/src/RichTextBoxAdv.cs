@@ -96,11 +96,21 @@ namespace RichTextBoxAdvance
         public int Print(int charFrom, int charTo, PrintPageEventArgs e)
         {
             string text = Text.Substring(charFrom, charTo - charFrom);
+            // On the printer's own Graphics, the one at the printer's resolution, the text is
+            // measured and drawn in points, the margin bounds converted from hundredths of an
+            // inch: in its default unit not every line measured as fitting is drawn. A preview's
+            // Graphics keeps its unit, in which points would clip the lines.
+            RectangleF bounds = e.MarginBounds;
+            if (e.Graphics.DpiX == e.PageSettings.PrinterResolution.X)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                bounds = new RectangleF(bounds.X * 0.72f, bounds.Y * 0.72f, bounds.Width * 0.72f, bounds.Height * 0.72f);
+            }
             using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
             {
                 int fitted, lines;
-                e.Graphics.MeasureString(text, Font, e.MarginBounds.Size, format, out fitted, out lines);
-                e.Graphics.DrawString(text.Substring(0, fitted), Font, Brushes.Black, e.MarginBounds, format);
+                e.Graphics.MeasureString(text, Font, bounds.Size, format, out fitted, out lines);
+                e.Graphics.DrawString(text.Substring(0, fitted), Font, Brushes.Black, bounds, format);
                 return charFrom + fitted;
             }
         }
