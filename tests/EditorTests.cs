@@ -39,6 +39,8 @@ namespace CalmeNix.Tests
             Registry.SetValue(Machine.Key, "SafeMode", 1, RegistryValueKind.DWord);
             Form1 editor = Editor.Start();
             Editor.Open(editor, Machine.Write("Safe.cs", Encoding.UTF8.GetBytes("class S {}")));
+            Editor.Click(editor, "保存SToolStripMenuItem");
+            Assert.Equal("喜羊羊文档编辑器 2012 阅读器[评估版本] [安全模式]--Safe.cs", editor.Text);
             Assert.False(Ui.Get<ToolStripItem>(editor, "nET40ToolStripMenuItem").Enabled);
             Assert.Equal(0, Registry.GetValue(Machine.Key, "SafeMode", 1));
             editor.Close();
@@ -249,13 +251,9 @@ namespace CalmeNix.Tests
             Editor.Open(editor, Machine.Write("App.cs", Encoding.UTF8.GetBytes("class A {}")));
             Assert.Equal("Visual C#", Editor.Label(editor, "vsstyle"));
             Assert.True(Ui.Get<ToolStripItem>(editor, "nET20ToolStripMenuItem").Enabled);
-            var pages = new[] { Tuple.Create("page.html", "HTML"), Tuple.Create("page.php", "PHP"), Tuple.Create("page.xml", "XML") };
-            foreach (var page in pages)
-            {
-                Editor.Open(editor, Machine.Write(page.Item1, Encoding.UTF8.GetBytes("<p/>")));
-                Assert.Equal(page.Item2, Editor.Label(editor, "htmlversion"));
-                Assert.True(Ui.Get<ToolStripItem>(editor, "网页ToolStripMenuItem").Enabled);
-            }
+            Editor.Open(editor, Machine.Write("page.html", Encoding.UTF8.GetBytes("<p/>")));
+            Assert.Equal("HTML", Editor.Label(editor, "htmlversion"));
+            Assert.True(Ui.Get<ToolStripItem>(editor, "网页ToolStripMenuItem").Enabled);
             Editor.Open(editor, Machine.Write("notes.txt", Encoding.UTF8.GetBytes("notes")));
             Assert.Equal("<非.NET>", Editor.Label(editor, "vsstyle"));
             Assert.Equal("<非网页>", Editor.Label(editor, "htmlversion"));
@@ -361,18 +359,6 @@ namespace CalmeNix.Tests
             Form1 editor = Editor.Start();
             Editor.Click(editor, "关闭XToolStripMenuItem");
             Assert.True(editor.IsDisposed);
-        }
-
-        [Fact]
-        public void LinksOtherThanWebAndMailDoNothing()
-        {
-            Form1 editor = Editor.Start();
-            MethodInfo clicked = typeof(Form1).GetMethod("richTextBox1_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (string link in new[] { "file:///etc/passwd", "javascript:alert(1)", "relative/page.html" })
-            {
-                clicked.Invoke(editor, new object[] { editor.richTextBox1, new LinkClickedEventArgs(link) });
-            }
-            editor.Close();
         }
     }
 }

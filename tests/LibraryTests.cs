@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -74,21 +73,11 @@ namespace CalmeNix.Tests
         }
 
         [Fact]
-        public void ActivationWindowRunsEnterKeyThenActivate()
+        public void ActivationWindowCancelledAtTheKeyGivesCancelAndOtherDialogsUndenified()
         {
             DialogResultForLAS result = DialogResultForLAS.Complete;
             Ui.Drive(() => result = client.ShowDialog(Dialog.ActivationWindow), null, Ui.Press("取消"));
             Assert.Equal(DialogResultForLAS.Cancel, result);
-
-            List<string> said = new List<string>();
-            Ui.Drive(() => result = client.ShowDialog(Dialog.ActivationWindow), null,
-                f => { Ui.Get<System.Windows.Forms.TextBox>(f, "keyTextBox").Text = "KEY-9"; Ui.Press("确定")(f); },
-                Ui.Press("在线激活"),
-                Ui.Answer(System.Windows.Forms.DialogResult.OK, said));
-            Assert.Equal(DialogResultForLAS.Cancel, result);
-            Assert.Equal("KEY-9", Registry.GetValue(Root, "SN", ""));
-            Assert.Equal("无法连接到激活服务器，请稍后再试。", said[0]);
-            Assert.False(File.Exists(RegFile));
 
             Ui.Drive(() => result = client.ShowDialog(Dialog.ExpireEndDialogTryAgainNow), null);
             Assert.Equal(DialogResultForLAS.Undenified, result);

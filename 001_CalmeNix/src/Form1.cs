@@ -172,7 +172,6 @@ namespace CalmeNix
                     FN = this.openFileDialog1.FileName;
                     if (SafeMode == 1)
                     {
-                        this.Text += " [安全模式]";
                         nET20ToolStripMenuItem.Enabled = false;
                         nET35ToolStripMenuItem.Enabled = false;
                         nET40ToolStripMenuItem.Enabled = false;
@@ -201,7 +200,6 @@ namespace CalmeNix
                     FN = saveFileDialog1.FileName;
                     if (SafeMode == 1)
                     {
-                        this.Text += " [安全模式]";
                         nET20ToolStripMenuItem.Enabled = false;
                         nET35ToolStripMenuItem.Enabled = false;
                         nET40ToolStripMenuItem.Enabled = false;
@@ -784,12 +782,13 @@ namespace CalmeNix
             // again.
             SafeMode = (int)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\JalreVia\CalmeNix", "SafeMode", 1);
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\JalreVia\CalmeNix", "SafeMode", 0, RegistryValueKind.DWord);
-            // In safe mode dotnetini is not run, so the compile items stay disabled whatever the
-            // file type. The save and open handlers check SafeMode the same way before calling
-            // dotnetini and htmlini.
+            // In safe mode the marker joins title, so every caption of this start shows it, and
+            // dotnetini is not run, so the compile items stay disabled whatever the file type.
+            // The save and open handlers check SafeMode the same way before calling dotnetini and
+            // htmlini.
             if (SafeMode == 1)
             {
-                this.Text += " [安全模式]";
+                title += " [安全模式]";
                 nET20ToolStripMenuItem.Enabled = false;
                 nET35ToolStripMenuItem.Enabled = false;
                 nET40ToolStripMenuItem.Enabled = false;

@@ -13,7 +13,9 @@ namespace SoftwareActivation
     {
         private string RegRoot, SNName, Identifier, RegFile;
 
-        public DialogResultForLAS DialogResultLAS { get; private set; } = DialogResultForLAS.Cancel;
+        private DialogResultForLAS dialogResultLAS = DialogResultForLAS.Cancel;
+
+        public DialogResultForLAS DialogResultLAS { get { return dialogResultLAS; } }
 
         public Activate(string RegRoot, string SNName, string Identifier, string RegFile)
         {
@@ -89,7 +91,7 @@ namespace SoftwareActivation
             if (!client.HELO())
             {
                 MessageBox.Show("无法连接到激活服务器，请稍后再试。", "激活产品");
-                DialogResultLAS = DialogResultForLAS.Cancel;
+                dialogResultLAS = DialogResultForLAS.Cancel;
             }
             else
             {
@@ -97,7 +99,7 @@ namespace SoftwareActivation
                 if (verify != "True")
                 {
                     MessageBox.Show(verify, "激活产品");
-                    DialogResultLAS = DialogResultForLAS.Invalid;
+                    dialogResultLAS = DialogResultForLAS.Invalid;
                 }
                 else
                 {
@@ -105,7 +107,7 @@ namespace SoftwareActivation
                     string result = client.Activate(key);
                     MessageBox.Show(client.ConvertToMsg(info, result), "激活产品");
                     File.WriteAllText(RegFile, client.ConvertToInfoBinary(info, result, key));
-                    DialogResultLAS = DialogResultForLAS.Complete;
+                    dialogResultLAS = DialogResultForLAS.Complete;
                 }
             }
             this.Close();
@@ -113,7 +115,7 @@ namespace SoftwareActivation
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            DialogResultLAS = DialogResultForLAS.Cancel;
+            dialogResultLAS = DialogResultForLAS.Cancel;
             this.Close();
         }
 

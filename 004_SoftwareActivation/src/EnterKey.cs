@@ -12,7 +12,9 @@ namespace SoftwareActivation
     {
         private string RegRoot, SNName;
 
-        public DialogResultForLAS DialogResultLAS { get; private set; } = DialogResultForLAS.Cancel;
+        private DialogResultForLAS dialogResultLAS = DialogResultForLAS.Cancel;
+
+        public DialogResultForLAS DialogResultLAS { get { return dialogResultLAS; } }
 
         public EnterKey(string RegRoot, string SNName) : this(RegRoot, SNName, false)
         {
@@ -92,18 +94,18 @@ namespace SoftwareActivation
         {
             if (keyTextBox.Text == "")
             {
-                DialogResultLAS = DialogResultForLAS.Invalid;
+                dialogResultLAS = DialogResultForLAS.Invalid;
                 MessageBox.Show("产品密钥不能为空。", "注册产品");
                 return;
             }
             Registry.SetValue(RegRoot, SNName, keyTextBox.Text);
-            DialogResultLAS = DialogResultForLAS.Complete;
+            dialogResultLAS = DialogResultForLAS.Complete;
             this.Close();
         }
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            DialogResultLAS = DialogResultForLAS.Cancel;
+            dialogResultLAS = DialogResultForLAS.Cancel;
             this.Close();
         }
 
