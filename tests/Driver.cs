@@ -195,7 +195,14 @@ namespace CalmeNix.Tests
         public static void SaveAs(Form1 editor, string path)
         {
             Ui.Get<SaveFileDialog>(editor, "saveFileDialog1").FileName = path;
-            Click(editor, "另存为AToolStripMenuItem", Ui.Close);
+            Click(editor, "另存为AToolStripMenuItem", Ui.Press("Save"));
+        }
+
+        /// <summary>粘贴 of text put on the clipboard, which marks the document as modified.</summary>
+        public static void Paste(Form1 editor, string text)
+        {
+            Clipboard.SetText(text);
+            Click(editor, "粘贴PToolStripMenuItem");
         }
 
         public static string Label(Form1 editor, string label)

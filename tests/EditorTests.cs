@@ -95,6 +95,50 @@ namespace CalmeNix.Tests
         }
 
         [Fact]
+        public void NewDocumentSavesTheModifiedOneInItsOwnFormat()
+        {
+            Form1 editor = Editor.Start();
+            string path = Machine.Write("keep-plain.txt", Encoding.UTF8.GetBytes("plain"));
+            Editor.Open(editor, path);
+            Editor.Paste(editor, "more ");
+            List<string> said = new List<string>();
+            Editor.Click(editor, "rTFToolStripMenuItem", Ui.Answer(DialogResult.Cancel, said));
+            Assert.False(editor.RTF);
+            Editor.Click(editor, "rTFToolStripMenuItem", Ui.Answer(DialogResult.Yes, said));
+            Assert.Equal("文档已经修改，保存吗？", said[1]);
+            Assert.Equal("more plain", File.ReadAllText(path));
+            Assert.True(editor.RTF);
+            editor.Close();
+        }
+
+        [Fact]
+        public void SaveAsMovesLaterSavesToTheNewNameAndACancelledPromptWritesNothing()
+        {
+            Form1 editor = Editor.Start();
+            string original = Machine.Write("original.txt", Encoding.UTF8.GetBytes("alpha"));
+            string copy = Path.Combine(Machine.Dir, "copy.txt");
+            Editor.Open(editor, original);
+            Editor.SaveAs(editor, copy);
+            Editor.Paste(editor, "edited ");
+            Editor.Click(editor, "保存SToolStripMenuItem");
+            Assert.Equal("edited alpha", File.ReadAllText(copy));
+            Assert.Equal("alpha", File.ReadAllText(original));
+
+            Editor.Paste(editor, "again ");
+            Editor.Click(editor, "另存为AToolStripMenuItem", Ui.Close);
+            Assert.Equal("edited alpha", File.ReadAllText(copy));
+
+            string template = Machine.Write("form.ptm", Encoding.UTF8.GetBytes("form"));
+            Ui.Get<OpenFileDialog>(editor, "openFileDialog1").FileName = template;
+            Editor.Click(editor, "打开OToolStripMenuItem", Ui.Answer(DialogResult.No, new List<string>()), Ui.Close);
+            Editor.Paste(editor, "filled ");
+            Editor.Click(editor, "保存SToolStripMenuItem", Ui.Close);
+            Assert.Equal("edited alpha", File.ReadAllText(copy));
+            Assert.Equal("form", File.ReadAllText(template));
+            Editor.Click(editor, "关闭XToolStripMenuItem", Ui.Answer(DialogResult.No, new List<string>()));
+        }
+
+        [Fact]
         public void SavingAnUntitledDocumentAsksForANameAndANameLessAnswerWritesNothing()
         {
             Form1 editor = Editor.Start();
@@ -358,6 +402,20 @@ namespace CalmeNix.Tests
         {
             Form1 editor = Editor.Start();
             Editor.Click(editor, "关闭XToolStripMenuItem");
+            Assert.True(editor.IsDisposed);
+        }
+
+        [Fact]
+        public void ClosingTheWindowStaysOpenWhenTheAskedForSaveIsCancelled()
+        {
+            Form1 editor = Editor.Start();
+            Editor.Paste(editor, "未保存");
+            List<string> said = new List<string>();
+            Ui.Drive(editor.Close, null, Ui.Answer(DialogResult.Yes, said), Ui.Close);
+            Assert.Equal("文档已经修改，保存吗？", said[0]);
+            Assert.False(editor.IsDisposed);
+            Assert.Equal("未保存", editor.richTextBox1.Text);
+            Editor.Click(editor, "关闭XToolStripMenuItem", Ui.Answer(DialogResult.No, said));
             Assert.True(editor.IsDisposed);
         }
     }

@@ -273,15 +273,19 @@ namespace CalmeNix
         }
 
         /// <summary>
-        /// This always prompts, even when the document already has a name. Success clears the undo
-        /// history, which marks the text as saved.
+        /// This always prompts, even when the document already has a name, and a cancelled prompt
+        /// writes nothing. Success clears the undo history, which marks the text as saved, and the
+        /// opened name, so that later saves go to the new name.
         /// </summary>
         private void 另存为AToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
             cancel = false;
             setsave();
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             try
             {
                 if (RTF == true)
@@ -326,6 +330,7 @@ namespace CalmeNix
 
             if (cancel == false)
             {
+                openFileDialog1.FileName = "";
                 撤销UToolStripMenuItem.Enabled = false;
                 BackTool.Enabled = false;
                 恢复RToolStripMenuItem.Enabled = false;
@@ -531,14 +536,15 @@ namespace CalmeNix
                 if (ioFile.Extension == ".rtf" || ioFile.Extension == ".rtf-pg" || ioFile.Extension == ".rtm")
                 {
                     TXTType = RichTextBoxAdvance.RichTextBoxStreamType.RichText;
-                    // .rtm is a rich-text template. After loading, the opened name and FN are
-                    // cleared so the next save prompts for a new file rather than writing back to
-                    // the template.
+                    // .rtm is a rich-text template. After loading, the opened name, the last Save
+                    // As name and FN are cleared so the next save prompts for a new file rather
+                    // than writing back to the template or to an earlier file.
                     if (ioFile.Extension == ".rtm")
                     {
                         this.richTextBox1.LoadFile(strPath, RichTextBoxAdvance.RichTextBoxStreamType.RichText);
                         this.richTextBox1.ClearUndo();
                         openFileDialog1.FileName = "";
+                        saveFileDialog1.FileName = "";
                         RTF = true;
                         FN = "";
                         if (FN != "")
@@ -570,10 +576,11 @@ namespace CalmeNix
                     TXTType = TextCode.GetEncoding(this.openFileDialog1.FileName);
                     this.richTextBox1.LoadFile(strPath, TXTType);
                     this.richTextBox1.ClearUndo();
-                    // .ptm is a plain-text template. Clearing openFileDialog1's name keeps 保存 from
-                    // writing back through it, while FN keeps the path so the caption still shows
-                    // the template name.
+                    // .ptm is a plain-text template. Clearing both dialogs' names makes 保存 prompt
+                    // instead of writing back to the template or to an earlier file, while FN keeps
+                    // the path so the caption still shows the template name.
                     openFileDialog1.FileName = "";
+                    saveFileDialog1.FileName = "";
                     RTF = false;
                     if (FN != "")
                     {
@@ -1370,9 +1377,8 @@ namespace CalmeNix
                                 }
                                 else
                                 {
-                                    // If this prompted save throws, the exception is swallowed and
-                                    // e.Cancel stays false, so the window still closes. Only the
-                                    // Cancel answer keeps the form open.
+                                    // A prompted save that is cancelled or fails keeps the form
+                                    // open, as the Cancel answer does.
                                     setsave();
                                     saveFileDialog1.ShowDialog();
                                     try
@@ -1388,6 +1394,7 @@ namespace CalmeNix
                                     }
                                     catch
                                     {
+                                        e.Cancel = true;
                                     }
                                 }
 
@@ -1415,8 +1422,7 @@ namespace CalmeNix
         private void rTFToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OldRTF = RTF;
-            RTF = true;
-            newfile(RTF);
+            newfile(true);
             if (cancel == false)
             {
                 撤销UToolStripMenuItem.Enabled = false;
@@ -1449,8 +1455,7 @@ namespace CalmeNix
         private void 纯文本TToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OldRTF = RTF;
-            RTF = false;
-            newfile(RTF);
+            newfile(false);
             if (cancel == false)
             {
                 撤销UToolStripMenuItem.Enabled = false;
@@ -1479,7 +1484,8 @@ namespace CalmeNix
         /// This asks to save a modified document, then clears the editor and both dialog names only
         /// when cancel stays false. The RTF assignment and the disabling of the compile and web
         /// items run even when cancelled. Callers read cancel afterwards to decide whether to reset
-        /// their own state.
+        /// their own state. The save uses RTF as it stands, the open document's format, so callers
+        /// pass the new format in IsRTF and leave RTF to this method.
         /// </summary>
         public void newfile(bool IsRTF)
         {
@@ -1809,8 +1815,7 @@ namespace CalmeNix
         private void unicode纯文本UToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OldRTF = RTF;
-            RTF = false;
-            newfile(RTF);
+            newfile(false);
             if (cancel == false)
             {
                 撤销UToolStripMenuItem.Enabled = false;
@@ -1842,8 +1847,7 @@ namespace CalmeNix
         private void uTF8纯文本FToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OldRTF = RTF;
-            RTF = false;
-            newfile(RTF);
+            newfile(false);
             if (cancel == false)
             {
                 撤销UToolStripMenuItem.Enabled = false;
