@@ -56,6 +56,7 @@ namespace vsbuilder
                             // WaitForExit blocks the calling thread with no timeout, so a script
                             // that never ends hangs this call; the exit code is not read.
                             process26.WaitForExit();
+                            process26.Dispose();
                         }
                         else
                         {
@@ -64,6 +65,7 @@ namespace vsbuilder
                             process27.StartInfo = startInfo27;
                             process27.Start();
                             process27.WaitForExit();
+                            process27.Dispose();
                         }
                         break;
                     case "v3.5":
@@ -74,6 +76,7 @@ namespace vsbuilder
                             process26.StartInfo = startInfo26;
                             process26.Start();
                             process26.WaitForExit();
+                            process26.Dispose();
                         }
                         else
                         {
@@ -82,6 +85,7 @@ namespace vsbuilder
                             process27.StartInfo = startInfo27;
                             process27.Start();
                             process27.WaitForExit();
+                            process27.Dispose();
                         }
                         break;
                     case "v4.0":
@@ -92,6 +96,7 @@ namespace vsbuilder
                             process26.StartInfo = startInfo26;
                             process26.Start();
                             process26.WaitForExit();
+                            process26.Dispose();
                         }
                         else
                         {
@@ -100,6 +105,7 @@ namespace vsbuilder
                             process27.StartInfo = startInfo27;
                             process27.Start();
                             process27.WaitForExit();
+                            process27.Dispose();
                         }
                         break;
                 }
@@ -119,6 +125,7 @@ namespace vsbuilder
                             process26.StartInfo = startInfo26;
                             process26.Start();
                             process26.WaitForExit();
+                            process26.Dispose();
                         }
                         else
                         {
@@ -127,6 +134,7 @@ namespace vsbuilder
                             process27.StartInfo = startInfo27;
                             process27.Start();
                             process27.WaitForExit();
+                            process27.Dispose();
                         }
                         break;
                     case "v3.5":
@@ -137,6 +145,7 @@ namespace vsbuilder
                             process26.StartInfo = startInfo26;
                             process26.Start();
                             process26.WaitForExit();
+                            process26.Dispose();
                         }
                         else
                         {
@@ -145,6 +154,7 @@ namespace vsbuilder
                             process27.StartInfo = startInfo27;
                             process27.Start();
                             process27.WaitForExit();
+                            process27.Dispose();
                         }
                         break;
                     case "v4.0":
@@ -155,6 +165,7 @@ namespace vsbuilder
                             process26.StartInfo = startInfo26;
                             process26.Start();
                             process26.WaitForExit();
+                            process26.Dispose();
                         }
                         else
                         {
@@ -163,6 +174,7 @@ namespace vsbuilder
                             process27.StartInfo = startInfo27;
                             process27.Start();
                             process27.WaitForExit();
+                            process27.Dispose();
                         }
                         break;
                 }
