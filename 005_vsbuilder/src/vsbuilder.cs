@@ -47,65 +47,65 @@ namespace vsbuilder
                         // including null, selects the Visual Basic one.
                         if (VSType == "VCS")
                         {
-                            Process process26 = new Process();
+                            Process process = new Process();
                             // Each path is wrapped in quotes so spaces survive; a path that itself
                             // contains a quote would split the arguments.
-                            ProcessStartInfo startInfo26 = new ProcessStartInfo(install + "csb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
-                            process26.StartInfo = startInfo26;
-                            process26.Start();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "csb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
                             // WaitForExit blocks the calling thread with no timeout, so a script
                             // that never ends hangs this call; the exit code is not read.
-                            process26.WaitForExit();
-                            process26.Dispose();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         else
                         {
-                            Process process27 = new Process();
-                            ProcessStartInfo startInfo27 = new ProcessStartInfo(install + "vbb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
-                            process27.StartInfo = startInfo27;
-                            process27.Start();
-                            process27.WaitForExit();
-                            process27.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "vbb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         break;
                     case "v3.5":
                         if (VSType == "VCS")
                         {
-                            Process process26 = new Process();
-                            ProcessStartInfo startInfo26 = new ProcessStartInfo(install + "csb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
-                            process26.StartInfo = startInfo26;
-                            process26.Start();
-                            process26.WaitForExit();
-                            process26.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "csb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         else
                         {
-                            Process process27 = new Process();
-                            ProcessStartInfo startInfo27 = new ProcessStartInfo(install + @"vbb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
-                            process27.StartInfo = startInfo27;
-                            process27.Start();
-                            process27.WaitForExit();
-                            process27.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + @"vbb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         break;
                     case "v4.0":
                         if (VSType == "VCS")
                         {
-                            Process process26 = new Process();
-                            ProcessStartInfo startInfo26 = new ProcessStartInfo(install + "csb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
-                            process26.StartInfo = startInfo26;
-                            process26.Start();
-                            process26.WaitForExit();
-                            process26.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "csb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         else
                         {
-                            Process process27 = new Process();
-                            ProcessStartInfo startInfo27 = new ProcessStartInfo(install + @"vbb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
-                            process27.StartInfo = startInfo27;
-                            process27.Start();
-                            process27.WaitForExit();
-                            process27.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + @"vbb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" d \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         break;
                 }
@@ -120,61 +120,61 @@ namespace vsbuilder
                     case "v2.0":
                         if (VSType == "VCS")
                         {
-                            Process process26 = new Process();
-                            ProcessStartInfo startInfo26 = new ProcessStartInfo(install + "csb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
-                            process26.StartInfo = startInfo26;
-                            process26.Start();
-                            process26.WaitForExit();
-                            process26.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "csb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         else
                         {
-                            Process process27 = new Process();
-                            ProcessStartInfo startInfo27 = new ProcessStartInfo(install + "vbb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
-                            process27.StartInfo = startInfo27;
-                            process27.Start();
-                            process27.WaitForExit();
-                            process27.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "vbb20.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         break;
                     case "v3.5":
                         if (VSType == "VCS")
                         {
-                            Process process26 = new Process();
-                            ProcessStartInfo startInfo26 = new ProcessStartInfo(install + "csb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
-                            process26.StartInfo = startInfo26;
-                            process26.Start();
-                            process26.WaitForExit();
-                            process26.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "csb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         else
                         {
-                            Process process27 = new Process();
-                            ProcessStartInfo startInfo27 = new ProcessStartInfo(install + @"vbb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
-                            process27.StartInfo = startInfo27;
-                            process27.Start();
-                            process27.WaitForExit();
-                            process27.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + @"vbb35.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         break;
                     case "v4.0":
                         if (VSType == "VCS")
                         {
-                            Process process26 = new Process();
-                            ProcessStartInfo startInfo26 = new ProcessStartInfo(install + "csb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
-                            process26.StartInfo = startInfo26;
-                            process26.Start();
-                            process26.WaitForExit();
-                            process26.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + "csb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         else
                         {
-                            Process process27 = new Process();
-                            ProcessStartInfo startInfo27 = new ProcessStartInfo(install + @"vbb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
-                            process27.StartInfo = startInfo27;
-                            process27.Start();
-                            process27.WaitForExit();
-                            process27.Dispose();
+                            Process process = new Process();
+                            ProcessStartInfo startInfo = new ProcessStartInfo(install + @"vbb40.bat", "\"" + SourcePath + "\" \"" + BuildLog + "\" DLL \"" + DestinationPath + "\"");
+                            process.StartInfo = startInfo;
+                            process.Start();
+                            process.WaitForExit();
+                            process.Dispose();
                         }
                         break;
                 }
