@@ -14,20 +14,20 @@ namespace EncodingGetter
         /// </summary>
         public static RichTextBoxStreamType GetEncoding(string FilePath)
         {
-            StreamReader srTextFileSJIS = new StreamReader(FilePath, Encoding.ASCII);
+            StreamReader srTextFileASCII = new StreamReader(FilePath, Encoding.ASCII);
             StreamReader srTextFileUTF16 = new StreamReader(FilePath, Encoding.Unicode);
 
             // ReadToEnd must run first: each reader detects a byte order mark only on its first
             // read, so the texts and CurrentEncoding reflect any mark only after this.
-            string sSJIS = srTextFileSJIS.ReadToEnd();
+            string sASCII = srTextFileASCII.ReadToEnd();
             string sUTF16 = srTextFileUTF16.ReadToEnd();
 
             // Without a byte order mark, the ASCII and UTF-16 decodings differ, so the file counts
             // as plain text. An empty file gives two empty strings and falls through.
-            if (sSJIS != sUTF16)
+            if (sASCII != sUTF16)
             {
 
-                srTextFileSJIS.Close();
+                srTextFileASCII.Close();
                 srTextFileUTF16.Close();
                 return RichTextBoxStreamType.PlainText;
             }
@@ -36,18 +36,18 @@ namespace EncodingGetter
             if (srTextFileUTF16.CurrentEncoding == Encoding.Unicode)
             {
 
-                srTextFileSJIS.Close();
+                srTextFileASCII.Close();
                 srTextFileUTF16.Close();
                 return RichTextBoxStreamType.UnicodePlainText;
             }
             if (srTextFileUTF16.CurrentEncoding == Encoding.UTF8)
             {
 
-                srTextFileSJIS.Close();
+                srTextFileASCII.Close();
                 srTextFileUTF16.Close();
                 return RichTextBoxStreamType.UTF8PlainText;
             }
-            srTextFileSJIS.Close();
+            srTextFileASCII.Close();
             srTextFileUTF16.Close();
             return RichTextBoxStreamType.Custom;
         }
